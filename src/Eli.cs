@@ -143,8 +143,9 @@ public class Eli : MonoBehaviour {
         // Local device time is read once per click, so date, season and hour all come from the
         // same instant, even across midnight.
         now = System.DateTime.Now;
-        // First match wins. All listed dates are currently distinct, so order does not matter yet.
-        // If two entries ever share a date, only the earlier one can be chosen.
+        // First match wins. All fixed dates are distinct, but Jugoya moves and can fall on a
+        // birthday (12 September 2030). When two entries share a date, only the earlier one is
+        // chosen.
         if (now.Month==3 && now.Day==7){
             specialdate = SpecialDate.Birthday_of_Honoka;
         }
@@ -189,6 +190,12 @@ public class Eli : MonoBehaviour {
         }
         else if (now.Month==5 && now.Day==5){
             specialdate = SpecialDate.Tango;
+        }
+        else if (now.Month==7 && now.Day==7){
+            specialdate = SpecialDate.Tanabata;
+        }
+        else if (LunarCalendar.IsJugoya(now)){
+            specialdate = SpecialDate.Jugoya;
         }
         else if (now.Month==10 && now.Day==31){
             specialdate = SpecialDate.Halloween;

@@ -128,8 +128,8 @@ public class Hanayo : MonoBehaviour
         now = DateTime.Now;
 
         // The checks run in order and the first match wins. Birthdays are tested before holidays,
-        // so if a birthday is ever moved onto a holiday date, the birthday takes that day. All
-        // dates shown are distinct, including the four in March (3, 7, 14 and 15).
+        // so when a birthday falls on a holiday, such as Jugoya on 12 September 2030, the birthday
+        // takes that day. All fixed dates are distinct, including the four in March (3, 7, 14, 15).
         if (now.Month == 3 && now.Day == 7) //穗乃果生日
             specialdate = SpecialDate.Birthday_of_Honoka;
         else if (now.Month == 9 && now.Day == 12) //小鸟生日
@@ -160,6 +160,10 @@ public class Hanayo : MonoBehaviour
             specialdate = SpecialDate.White_Valentine;
         else if (now.Month == 5 && now.Day == 5)//端午节
             specialdate = SpecialDate.Tango;
+        else if (now.Month == 7 && now.Day == 7)//七夕
+            specialdate = SpecialDate.Tanabata;
+        else if (LunarCalendar.IsJugoya(now))//十五夜
+            specialdate = SpecialDate.Jugoya;
         else if (now.Month == 10 && now.Day == 31)//万圣节
             specialdate = SpecialDate.Halloween;
         else if (now.Month == 12 && now.Day == 25)//圣诞节

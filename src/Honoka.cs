@@ -197,6 +197,10 @@ public class Honoka : MonoBehaviour
         {
             specialdate = SpecialDate.Uminohi;
         }
+        else if (LunarCalendar.IsJugoya(now))
+        {
+            specialdate = SpecialDate.Jugoya;
+        }
         else if (now.Month == 10 && now.Day == 31)
         {
             specialdate = SpecialDate.Halloween;
@@ -663,8 +667,6 @@ public class Honoka : MonoBehaviour
                         }
                     }
                     break;
-                // No branch of the date chain above ever assigns Jugoya, so this case cannot run
-                // as the code stands.
                 case SpecialDate.Jugoya:
                     if (random < 0.5f)
                     {

@@ -170,8 +170,12 @@ public class Kotori : MonoBehaviour {
 			specialdate = SpecialDate.White_Valentine;
 		} else if (now.Month == 5 && now.Day == 5) {
 			specialdate = SpecialDate.Tango;
+		} else if (now.Month == 7 && now.Day == 7) {
+			specialdate = SpecialDate.Tanabata;
 		} else if (now.Month == 7 && now.DayOfWeek == DayOfWeek.Monday && now.Day <= 22 && now.Day >= 15) {
 			specialdate = SpecialDate.Uminohi;
+		} else if (LunarCalendar.IsJugoya (now)) {
+			specialdate = SpecialDate.Jugoya;
 		} else if (now.Month == 10 && now.Day == 31) {
 			specialdate = SpecialDate.Halloween;
 		} else if (now.Month == 12 && now.Day == 25) {

@@ -145,7 +145,7 @@ public class Maki : MonoBehaviour
         White_Valentine = 14,  // 3/14
         Tango = 15,    // 5/5
         Uminohi = 16,
-        Tanabata = 17,
+        Tanabata = 17,   // 7/7
         Jugoya = 18,
         Halloween = 19,    // 10/31
         Chrismas = 20, // 12/25
@@ -182,9 +182,9 @@ public class Maki : MonoBehaviour
         // takes effect on the next click. DateTime.Now is local time, so dates and hours follow
         // the machine's time zone.
         now = System.DateTime.Now;
-        // Every date in this chain is distinct, so the order of the checks does not matter today.
-        // If a new entry shares a month and day with an earlier one, it will never be selected,
-        // because the first match wins.
+        // Every fixed date in this chain is distinct, but Jugoya moves and can fall on a birthday
+        // (12 September 2030). An entry that shares a month and day with an earlier one is not
+        // selected that day, because the first match wins.
         if (now.Month == 3 && now.Day == 7) // Honoka
         {
             specialdate = SpecialDate.Birthday_of_Honoka;
@@ -244,6 +244,14 @@ public class Maki : MonoBehaviour
         else if (now.Month == 5 && now.Day == 5) // Tango
         {
             specialdate = SpecialDate.Tango;
+        }
+        else if (now.Month == 7 && now.Day == 7) // Tanabata
+        {
+            specialdate = SpecialDate.Tanabata;
+        }
+        else if (LunarCalendar.IsJugoya(now)) // Jugoya
+        {
+            specialdate = SpecialDate.Jugoya;
         }
         else if (now.Month == 10 && now.Day == 31) // Halloween
         {

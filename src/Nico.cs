@@ -97,6 +97,8 @@ public class Nico : MonoBehaviour
         else if (now.Month == 3 && now.Day == 3) { specialdate = SpecialDate.Hinamatsuri; }
         else if (now.Month == 3 && now.Day == 14) { specialdate = SpecialDate.White_Valentine; }
         else if (now.Month == 5 && now.Day == 5) { specialdate = SpecialDate.Tango; }
+        else if (now.Month == 7 && now.Day == 7) { specialdate = SpecialDate.Tanabata; }
+        else if (LunarCalendar.IsJugoya(now)) { specialdate = SpecialDate.Jugoya; }
         else if (now.Month == 10 && now.Day == 31) { specialdate = SpecialDate.Halloween; }
         else if (now.Month == 12 && now.Day == 25) { specialdate = SpecialDate.Chrismas; }
         else if (now.Month == 12 && now.Day == 31) { specialdate = SpecialDate.Nenmatsu; }

@@ -110,8 +110,8 @@ public class Nozomi : MonoBehaviour {
     /// </summary>
     private void OnMouseDown() {
         now = DateTime.Now;
-        // First match wins. Each month/day pair appears only once, so the order of the checks does
-        // not change the result. A date with no match gives None.
+        // First match wins. Each month/day pair appears only once, but Jugoya moves and can fall
+        // on a birthday (12 September 2030), which then wins. A date with no match gives None.
         if (now.Month == 3 && now.Day == 7) specialdate = SpecialDate.Birthday_of_Honoka;
         else if (now.Month == 9 && now.Day == 12) specialdate = SpecialDate.Birthday_of_Kotori;
         else if (now.Month == 3 && now.Day == 15) specialdate = SpecialDate.Birthday_of_Umi;
@@ -127,6 +127,8 @@ public class Nozomi : MonoBehaviour {
         else if (now.Month == 3 && now.Day == 3) specialdate = SpecialDate.Hinamatsuri;
         else if (now.Month == 3 && now.Day == 14) specialdate = SpecialDate.White_Valentine;
         else if (now.Month == 5 && now.Day == 5) specialdate = SpecialDate.Tango;
+        else if (now.Month == 7 && now.Day == 7) specialdate = SpecialDate.Tanabata;
+        else if (LunarCalendar.IsJugoya(now)) specialdate = SpecialDate.Jugoya;
         else if (now.Month == 10 && now.Day == 31) specialdate = SpecialDate.Halloween;
         else if (now.Month == 12 && now.Day == 25) specialdate = SpecialDate.Chrismas;
         else if (now.Month == 12 && now.Day == 31) specialdate = SpecialDate.Nenmatsu;

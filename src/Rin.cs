@@ -134,6 +134,14 @@ public class Rin : MonoBehaviour
 		{
 			specialdate = SpecialDate.Tango;
 		} 
+		else if (now.Month == 7 && now.Day == 7) 
+		{
+			specialdate = SpecialDate.Tanabata;
+		} 
+		else if (LunarCalendar.IsJugoya (now)) 
+		{
+			specialdate = SpecialDate.Jugoya;
+		} 
 		else if (now.Month == 10 && now.Day == 31) 
 		{
 			specialdate = SpecialDate.Halloween;

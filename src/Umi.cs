@@ -80,7 +80,7 @@ public class Umi : MonoBehaviour
         // clock while the app keeps running.
         now = System.DateTime.Now;
         // The first match wins. Each fixed date below is distinct, so order only matters where a
-        // rule spans several days, as the July Monday check further down does.
+        // rule spans several days, as the July Monday and Jugoya checks further down do.
         if(now.Month==3&&now.Day==7)
         {
             specialdate = SpecialDate.Birthday_of_Honoka;
@@ -141,9 +141,17 @@ public class Umi : MonoBehaviour
         {
             specialdate = SpecialDate.Tango;
         }
+        else if (now.Month == 7 && now.Day == 7)
+        {
+            specialdate = SpecialDate.Tanabata;
+        }
         else if (now.Month == 7 && now.DayOfWeek== System.DayOfWeek.Monday && now.Day<=22 && now.Day >= 15)
         {
             specialdate = SpecialDate.Uminohi;
+        }
+        else if (LunarCalendar.IsJugoya(now))
+        {
+            specialdate = SpecialDate.Jugoya;
         }
         else if (now.Month == 10 && now.Day == 31)
         {

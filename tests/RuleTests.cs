@@ -57,7 +57,10 @@ public class RuleTests
     [InlineData("2026-12-31", "sv_wi", null, "sv_nm")]
     [InlineData("2026-07-20", "sv_su", null, "sv_uh", "Honoka", "Kotori", "Umi")] // a Monday from 15 to 22 July
     [InlineData("2026-07-21", "sv_su", null, null)] // the Tuesday after
-    [InlineData("2026-07-07", "sv_su", null, "sv_tb", "Honoka")]
+    [InlineData("2026-07-07", "sv_su", null, "sv_tb")]
+    [InlineData("2026-09-25", "sv_fa", null, "sv_jg")] // Jugoya in a year with no leap month
+    [InlineData("2025-10-06", "sv_fa", null, "sv_jg")] // after a leap sixth month
+    [InlineData("2014-09-08", "sv_fa", null, "sv_jg")] // before a leap ninth month
     public void SpecialDatesPlayTheirLines(string date, string season, string member, string lines, params string[] only)
     {
         AssertEachCharacterPlays(date + " 10:00:00", character =>
