@@ -146,7 +146,7 @@ public class Eli : MonoBehaviour {
         // First match wins. All fixed dates are distinct, but Jugoya moves and can fall on a
         // birthday (12 September 2030). When two entries share a date, only the earlier one is
         // chosen.
-        if (now.Month==3 && now.Day==7){
+        if (now.Month==8 && now.Day==3){
             specialdate = SpecialDate.Birthday_of_Honoka;
         }
         else if (now.Month==9 && now.Day==12){

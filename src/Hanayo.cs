@@ -129,8 +129,8 @@ public class Hanayo : MonoBehaviour
 
         // The checks run in order and the first match wins. Birthdays are tested before holidays,
         // so when a birthday falls on a holiday, such as Jugoya on 12 September 2030, the birthday
-        // takes that day. All fixed dates are distinct, including the four in March (3, 7, 14, 15).
-        if (now.Month == 3 && now.Day == 7) //穗乃果生日
+        // takes that day. All fixed dates are distinct, including the three in March (3, 14, 15).
+        if (now.Month == 8 && now.Day == 3) //穗乃果生日
             specialdate = SpecialDate.Birthday_of_Honoka;
         else if (now.Month == 9 && now.Day == 12) //小鸟生日
             specialdate = SpecialDate.Birthday_of_Kotori;

@@ -129,7 +129,7 @@ public class Honoka : MonoBehaviour
         // The checks run top to bottom and the first match wins, so each date maps to exactly one
         // SpecialDate. Birthdays come before holidays. If a birthday ever shared a date with a
         // holiday, only the birthday line could play that day.
-        if (now.Month == 3 && now.Day == 7)
+        if (now.Month == 8 && now.Day == 3)
         {
             specialdate = SpecialDate.Birthday_of_Honoka;
         }

@@ -140,7 +140,7 @@ public class Kotori : MonoBehaviour {
 		// This is an else-if chain, so the first match wins and birthdays take priority over
 		// holidays. For example, if 22 July is a Monday, it counts as Nico's birthday and not as
 		// Uminohi.
-		if (now.Month == 3 && now.Day == 7) {
+		if (now.Month == 8 && now.Day == 3) {
 			specialdate = SpecialDate.Birthday_of_Honoka;
 		} else if (now.Month == 9 && now.Day == 12) {
 			specialdate = SpecialDate.Birthday_of_Kotori;

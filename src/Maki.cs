@@ -129,7 +129,7 @@ public class Maki : MonoBehaviour
     private enum SpecialDate
     {
         None = 0,
-        Birthday_of_Honoka = 1,    // 3/7
+        Birthday_of_Honoka = 1,    // 8/3
         Birthday_of_Kotori = 2,    // 9/12
         Birthday_of_Umi = 3,   // 3/15
         Birthday_of_Eri = 4,   // 10/21
@@ -185,7 +185,7 @@ public class Maki : MonoBehaviour
         // Every fixed date in this chain is distinct, but Jugoya moves and can fall on a birthday
         // (12 September 2030). An entry that shares a month and day with an earlier one is not
         // selected that day, because the first match wins.
-        if (now.Month == 3 && now.Day == 7) // Honoka
+        if (now.Month == 8 && now.Day == 3) // Honoka
         {
             specialdate = SpecialDate.Birthday_of_Honoka;
         }

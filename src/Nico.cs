@@ -81,7 +81,7 @@ public class Nico : MonoBehaviour
         // restart.
         now = System.DateTime.Now;
         //なんか配属に依存して異常に長くなるよなー・・・
-        if (now.Month == 3 && now.Day == 7) { specialdate = SpecialDate.Birthday_of_Honoka; }
+        if (now.Month == 8 && now.Day == 3) { specialdate = SpecialDate.Birthday_of_Honoka; }
         else if (now.Month == 9 && now.Day == 12) { specialdate = SpecialDate.Birthday_of_Kotori; }
         else if (now.Month == 3 && now.Day == 15) { specialdate = SpecialDate.Birthday_of_Umi; }
         else if (now.Month == 1 && now.Day == 17) { specialdate = SpecialDate.Birthday_of_Hanayo; }

@@ -112,7 +112,7 @@ public class Nozomi : MonoBehaviour {
         now = DateTime.Now;
         // First match wins. Each month/day pair appears only once, but Jugoya moves and can fall
         // on a birthday (12 September 2030), which then wins. A date with no match gives None.
-        if (now.Month == 3 && now.Day == 7) specialdate = SpecialDate.Birthday_of_Honoka;
+        if (now.Month == 8 && now.Day == 3) specialdate = SpecialDate.Birthday_of_Honoka;
         else if (now.Month == 9 && now.Day == 12) specialdate = SpecialDate.Birthday_of_Kotori;
         else if (now.Month == 3 && now.Day == 15) specialdate = SpecialDate.Birthday_of_Umi;
         else if (now.Month == 1 && now.Day == 17) specialdate = SpecialDate.Birthday_of_Hanayo;

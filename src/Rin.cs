@@ -74,7 +74,7 @@ public class Rin : MonoBehaviour
 		now = DateTime.Now;
 
 		//specialdate
-		if (now.Month == 3 && now.Day == 7) 
+		if (now.Month == 8 && now.Day == 3) 
 		{
 			specialdate = SpecialDate.Birthday_of_Honoka;
 		} 

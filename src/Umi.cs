@@ -81,7 +81,7 @@ public class Umi : MonoBehaviour
         now = System.DateTime.Now;
         // The first match wins. Each fixed date below is distinct, so order only matters where a
         // rule spans several days, as the July Monday and Jugoya checks further down do.
-        if(now.Month==3&&now.Day==7)
+        if(now.Month==8&&now.Day==3)
         {
             specialdate = SpecialDate.Birthday_of_Honoka;
         }

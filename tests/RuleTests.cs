@@ -37,7 +37,7 @@ public class RuleTests
     /// sv_tg are single lines, the others pairs. Where characters are named, only they have the date.
     /// </summary>
     [Theory]
-    [InlineData("2026-03-07", "sv_sp", "Honoka", "bv_ho")]
+    [InlineData("2026-08-03", "sv_fa", "Honoka", "bv_ho")]
     [InlineData("2026-09-12", "sv_fa", "Kotori", "bv_ko")]
     [InlineData("2026-03-15", "sv_sp", "Umi", "bv_um")]
     [InlineData("2026-01-17", "sv_wi", "Hanayo", "bv_ha")]
