@@ -755,7 +755,7 @@ public class Hanayo : MonoBehaviour
         /// None means no special line this click, and the everyday branch is always taken.
         /// </summary>
         None,
-        Birthday_of_Honoka, //3.7
+        Birthday_of_Honoka, //8.3
         Birthday_of_Kotori, //9.12
         Birthday_of_Umi,    //3.15
         Birthday_of_Eri,    //10.21
