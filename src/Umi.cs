@@ -170,8 +170,8 @@ public class Umi : MonoBehaviour
             // Reset on every click, so a special date from an earlier click never carries over.
             specialdate = SpecialDate.None;
         }
-        // Seasons by month: Feb to Apr is spring, May to Jul summer, Aug to Oct fall, and Dec and
-        // Jan fall through to winter. For example, month 1 gives Winter and month 8 gives Fall.
+        // Seasons by month: Feb to Apr is spring, May to Jul summer, Aug to Oct fall, and Nov, Dec
+        // and Jan fall through to winter. For example, month 1 gives Winter and month 8 gives Fall.
         if(now.Month>=2&&now.Month<=4)
         {
             season = Season.Spring;
