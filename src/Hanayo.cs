@@ -20,9 +20,9 @@ public class Hanayo : MonoBehaviour
     /// </summary>
     void Start()
     {
-        GameObject GameController = GameObject.Find("Canvas");
+        GameObject canvas = GameObject.Find("Canvas");
         Audio = GetComponent<AudioSource>();
-        Audio.volume = GameController.GetComponent<UI>().v;
+        Audio.volume = canvas.GetComponent<UI>().v;
         // This value is replaced by DateTime.Now on the first click. Nothing reads it before then.
         now = new DateTime();
         // This plays whatever clip is assigned to the AudioSource itself, once, when the object

@@ -61,11 +61,11 @@ public class Umi : MonoBehaviour
     {
         // Needs an object named exactly "Canvas" that has a UI component. If either is missing,
         // the lookup below throws and the start-up clip is never played.
-        GameObject obj = GameObject.Find("Canvas");
+        GameObject canvas = GameObject.Find("Canvas");
         Audio = GetComponent<AudioSource>();
         // Volume is copied once at start from UI.v. A later change to v does not reach this source
         // until Start runs again.
-        Audio.volume = obj.GetComponent<UI>().v;
+        Audio.volume = canvas.GetComponent<UI>().v;
         now = new System.DateTime();
         // Plays the clip assigned on the AudioSource itself, not one of the clips below.
         Audio.Play();
